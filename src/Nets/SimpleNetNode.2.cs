@@ -11,7 +11,7 @@ namespace Nets
     /// otherwise) a node, with left and right lists of linked nodes that
     /// can be sorted by their data.
     /// </summary>
-    public class SimpleNetNode<T> where T : IComparer<T>
+    public partial class SimpleNetNode<T> where T : IComparer<T>
     {
         // This is the indicator of a parent for the current node.
         private SimpleNetNode<T> parentNode;
