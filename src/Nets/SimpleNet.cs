@@ -10,8 +10,7 @@ namespace Nets {
     public class SimpleNet<T> where T : IComparer<T> {
         /// <summary>
         /// The stored root never holds data of its own; the first element of the first inserted
-        /// sequence becomes its ForwardNode, so every stored sequence begins at
-        /// TrueRoot.ForwardNode.
+        /// sequence becomes its ForwardNode, so every insertion walks from TrueRoot.
         /// </summary>
         private SimpleNetNode<T> nnRootNode; // currently this acts as a forward node for the SimpleNet Heirarchy
 
@@ -216,10 +215,12 @@ namespace Nets {
         }
 
         /// <summary>
-        /// Walks from the first stored element; a matching forward node is followed, otherwise the
-        /// new element goes to the current node's left list when Compare returns exactly -1 and to
-        /// its right list for any other non-zero result, and an existing equal branch node is
-        /// reused instead of duplicated.
+        /// Walks from TrueRoot; a matching forward node is followed, otherwise the new element
+        /// goes to a left list when Compare returns exactly -1 and to a right list for any other
+        /// non-zero result, and an existing equal branch node is reused instead of duplicated.
+        /// On the main path those are the lists of the node the element differs from, so the
+        /// branch stands in for that node's position as GetListFrom reads it; inside a branch they
+        /// are the lists of the last matching node, so the branch follows it as GetBranch reads it.
         /// </summary>
         private void InsertList(List<SimpleNetNode<T>> insertionList) {
             if (TrueRoot == null) { // if we have to add the root node...
@@ -227,9 +228,8 @@ namespace Nets {
                 TrueRoot.ParentNode = null;
                 TrueRoot.ForwardNode = null;
             }
-            // Null on the very first insertion; the first loop pass then sets TrueRoot.ForwardNode
-            // and CurrentNode together.
-            CurrentNode = TrueRoot.ForwardNode; // assign the currentNode to the forwardNode of our root...
+            CurrentNode = TrueRoot; // the first element is compared with TrueRoot.ForwardNode...
+            bool bMainPath = true; // still walking the main path, not a branch
             SimpleNetNode<T> lastNode = null;
             bool bLeftBase = false;
             bool bRightBase = false; // bools just to test, because it's either left base or right base...
@@ -251,6 +251,10 @@ namespace Nets {
                         // Only -1 selects the left list; a comparer returning other negative
                         // values sends the element right.
                         int nComp = newNode.Data.Compare(newNode.Data, CurrentNode.ForwardNode.Data); // get the comparison...
+                        if (nComp != 0 && bMainPath) { // a main path node holds the branches that replace it
+                            CurrentNode = CurrentNode.ForwardNode;
+                            bMainPath = false;
+                        }
                         if (nComp == 0) CurrentNode = CurrentNode.ForwardNode; // they match!!!
                         else if (nComp == -1) {
                             // the current node is 'less' than the nodeToAdd node...

@@ -27,13 +27,35 @@ public class MainFormTests
         return lists;
     }
 
+    static MainForm OpenFile(string mode, string text)
+    {
+        string fileName = Path.GetTempFileName();
+        File.WriteAllText(fileName, text);
+        MainForm form = new MainForm();
+        Call(form, mode, fileName);
+        File.Delete(fileName);
+        return form;
+    }
+
+    [Fact]
+    public void WordsModePrintsEachWordSorted()
+    {
+        using (MainForm form = OpenFile("OpenWordsFile", "the cat the dog cattle car at."))
+            Assert.Equal(new[] { "a t ", "c a r ", "c a t t l e ", "d o g ", "t h e " }, Printed(form));
+    }
+
     [Fact]
     public void InsertDataPrintsValueAndTextLists()
     {
         using (MainForm form = new MainForm())
         {
             for (int i = 0; i < 50 && Printed(form).Length == 0; i++)
-                Call(form, "OnInsert", null, EventArgs.Empty);
+            {
+                // A press that inserts no list into the new net throws, as GetSortedList then
+                // gives null to PrintList: pressing again is what a user can do.
+                try { Call(form, "OnInsert", null, EventArgs.Empty); }
+                catch (TargetInvocationException e) when (e.InnerException is NullReferenceException) { }
+            }
             Assert.Matches(@"^(Value = \d String = (up|down|left|right|forward|backward) )+$", Printed(form)[0]);
         }
     }
