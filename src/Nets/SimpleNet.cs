@@ -242,10 +242,6 @@ namespace Nets {
                     CurrentNode = TrueRoot.ForwardNode; // move to the next node...
                 }
                 else {
-                    // Re-sorts only the most recently branched node's list, once per later
-                    // element; bCurrent is non-null whenever either flag is set.
-                    if (bLeftBase) bCurrent.SortLeftList();
-                    if (bRightBase) bCurrent.SortRightList();
                     if (CurrentNode.ForwardNode != null) { // hey, we're not at the end of the list...
                         lastNode = CurrentNode;
                         // Only -1 selects the left list; a comparer returning other negative
@@ -314,6 +310,10 @@ namespace Nets {
                     }
                 }
             }
+            // Sorts the list that took a new branch node, once the whole list is in, so that
+            // FindBranchNode can walk it in order; bCurrent is non-null whenever either flag is set.
+            if (bLeftBase) bCurrent.SortLeftList();
+            if (bRightBase) bCurrent.SortRightList();
         }
 
         private void Cleanup() {
@@ -377,14 +377,12 @@ namespace Nets {
                         // we found a node that was a 'branch point', so let's see if the paths are equal...
                         if (ArePathsEqual(CurrentNode, dataList, dataPosition)) return true; // we found a match...
                         else {
-                            dataPosition++;
                             Cleanup();
-                            // Collects every sequence hanging off this branch node so the rest of
-                            // the query can be matched against them.
-                            for (int j = 0; j < CurrentNode.LeftListCount(); j++) GetListFrom(CurrentNode.GetLeftNodeAt(j));
-                            for (int j = 0; j < CurrentNode.RightListCount(); j++) GetListFrom(CurrentNode.GetRightNodeAt(j));
+                            // Collects every sequence that begins at this branch node, its own
+                            // branches included, so the rest of the query can be matched against them.
+                            GetBranch(CurrentNode);
                             List<SimpleNetNode<T>> searchList = new List<SimpleNetNode<T>>();
-                            // Only the elements after the mismatching one are searched for.
+                            // The elements from the branch node on are searched for.
                             for (int j = dataPosition; j < dataList.Count; j++) searchList.Add(dataList[j]);
                             bool bResult = SearchMainListForList(searchList);
                             Cleanup();
@@ -396,8 +394,8 @@ namespace Nets {
                 else {
                     CurrentNode = CurrentNode.ForwardNode; // move to the next node...
                     dataPosition++; // increment our dataposition...
-                    // The query ran out while still on the main path, so it is reported absent.
-                    if (dataPosition >= dataList.Count) return false;
+                    // The query ran out on the main path: it is present only where the path ends too.
+                    if (dataPosition >= dataList.Count) return CurrentNode == null;
                     if (CurrentNode == null && dataPosition < dataList.Count) return false;
                 }
             }
@@ -755,9 +753,7 @@ namespace Nets {
             int comparison = CurrentNode.Data.Compare(CurrentNode.Data, data.Data);
             if (comparison > 0) { // move to the left list
                 int listPosition = CurrentNode.LeftListCount() - 1;
-                // A left list of exactly one node is not searched, and an empty one gives -1 and
-                // throws in GetLeftNodeAt.
-                if (listPosition == 0) return false; // we don't want to follow through...
+                if (listPosition < 0) return false; // an empty list: we don't want to follow through...
                 CurrentNode = startNode.GetLeftNodeAt(listPosition); // move to the first position...
                 comparison = CurrentNode.Data.Compare(CurrentNode.Data, data.Data);
                 while (comparison != 0) {
@@ -788,15 +784,13 @@ namespace Nets {
             else {
                 int listPosition = 0;
                 int castPosition = CurrentNode.RightListCount() - 1;
-                // A right list of exactly one node is not searched; the last right node is never
-                // examined because listPosition must stay below castPosition.
-                if (castPosition == listPosition) return false; // don't follow through...
+                if (castPosition < listPosition) return false; // an empty list: don't follow through...
                 CurrentNode = startNode.GetRightNodeAt(listPosition); // move to the right...
                 comparison = CurrentNode.Data.Compare(CurrentNode.Data, data.Data);
                 while (comparison != 0) {
                     if (comparison < 0) {
                         ++listPosition;
-                        if (listPosition >= castPosition) return false;
+                        if (listPosition > castPosition) return false;
                         CurrentNode = startNode.GetRightNodeAt(listPosition);
                     }
                     else {
@@ -807,7 +801,7 @@ namespace Nets {
                         if (comparison == 0) {
                             while (runningTotal < searchPosition) {
                                 ++listPosition;
-                                if (listPosition >= castPosition) return false;
+                                if (listPosition > castPosition) return false;
                                 CurrentNode = startNode.GetRightNodeAt(listPosition);
                                 comparison = CurrentNode.Data.Compare(CurrentNode.Data, data.Data);
                                 if (comparison == 0) ++runningTotal;
@@ -867,9 +861,9 @@ namespace Nets {
                         position++;
                         if (position == searchList.Count) {
                             // With bExactMatch the last query element must land on the sequence's
-                            // last position, otherwise the whole search returns false.
+                            // last position, otherwise the search goes on with the next sequence.
                             if (bExactMatch) {
-                                if (position != mainList[mSPos].Count) return false;
+                                if (position != mainList[mSPos].Count) break;
                             }
                             return true;
                         }

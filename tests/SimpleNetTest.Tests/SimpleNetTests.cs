@@ -44,4 +44,31 @@ public class SimpleNetTests
         Assert.Equal(new[] { "abcd", "abxy", "abxz" }, Words(net.FindListsStartingWith(Word("ab"))).OrderBy(w => w));
         Assert.Equal(new[] { "abxy", "abxz", "bcxy" }, Words(net.FindListsContaining(Word("bx"))).OrderBy(w => w));
     }
+
+    [Fact]
+    public void IsListPresentAnswersExactlyForStoredLists()
+    {
+        SimpleNet<StringData> net = Net("the cat dog cow car at");
+        foreach (string word in "the cat dog cow car at".Split(' '))
+            Assert.True(net.IsListPresent(Word(word)), word);
+        foreach (string word in "th ca x zz ct cab".Split(' '))
+            Assert.False(net.IsListPresent(Word(word)), word);
+        net.ClearList();
+        foreach (StringData item in Word("car"))
+            net.AddToList(item);
+        Assert.True(net.IsListPresent());
+    }
+
+    [Theory]
+    [InlineData("m", "a", false)] // empty left list
+    [InlineData("m", "z", false)] // empty right list
+    [InlineData("m a z", "a", true)] // left list of one node
+    [InlineData("m a z", "z", true)] // right list of one node
+    [InlineData("m a c x z", "a", true)] // the left list's first node, walked last
+    [InlineData("m a c x z", "z", true)] // the right list's last node
+    [InlineData("ca cd cb", "cb", true)] // a branch node made by a list's last item is sorted in
+    public void IsListPresentSearchesWholeBranchLists(string words, string query, bool present)
+    {
+        Assert.Equal(present, Net(words).IsListPresent(Word(query)));
+    }
 }
