@@ -497,8 +497,8 @@ namespace Nets {
         }
 
         /// <summary>
-        /// Looks for the query as a contiguous run, e.g. 2,3 matches 1,2,3,4 but 2,4 does not; the
-        /// outer index is advanced inside the inner loop.
+        /// Looks for the query as a contiguous run, e.g. 2,3 matches 1,2,3,4 but 2,4 does not; a run
+        /// is tried from every position, and the first full run answers true.
         /// </summary>
         private bool IsInListSequential(List<SimpleNetNode<T>> dataList, List<SimpleNetNode<T>> data) {
             int pos = 0;
@@ -510,14 +510,14 @@ namespace Nets {
                             bResult = true;
                             for (int j = 1; j < data.Count; j++) {
                                 if (!bResult) break;
-                                i++;
-                                if (i == dataList.Count) {
+                                if (i + j == dataList.Count) {
                                     bResult = false;
                                     break;
                                 }
-                                if (dataList[i].Data.Compare(dataList[i].Data, data[j].Data) == 0) bResult = true;
+                                if (dataList[i + j].Data.Compare(dataList[i + j].Data, data[j].Data) == 0) bResult = true;
                                 else bResult = false;
                             }
+                            if (bResult) break;
                         }
                     }
                 }

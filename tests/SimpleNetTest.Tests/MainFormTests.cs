@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SimpleNetTest;
@@ -17,14 +18,16 @@ public class MainFormTests
         typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
     }
 
-    // The printed lists: every second line, after each "Print out for item N" line.
+    static RichTextBox TextBox(MainForm form)
+    {
+        return (RichTextBox)Field(form, "textBox");
+    }
+
+    // The printed lists: the line after each "Print out for item N" line.
     static string[] Printed(MainForm form)
     {
-        string[] lines = ((RichTextBox)Field(form, "textBox")).Lines;
-        string[] lists = new string[lines.Length / 2];
-        for (int i = 0; i < lists.Length; i++)
-            lists[i] = lines[2 * i + 1];
-        return lists;
+        string[] lines = TextBox(form).Lines;
+        return lines.Where((line, i) => i > 0 && lines[i - 1].StartsWith("Print out for item")).ToArray();
     }
 
     static MainForm OpenFile(string mode, string text)
@@ -57,6 +60,19 @@ public class MainFormTests
                 catch (TargetInvocationException e) when (e.InnerException is NullReferenceException) { }
             }
             Assert.Matches(@"^(Value = \d String = (up|down|left|right|forward|backward) )+$", Printed(form)[0]);
+        }
+    }
+
+    [Fact]
+    public void SequentialSearchContainingFindsEveryRun()
+    {
+        using (MainForm form = OpenFile("OpenWordsFile", "abac banana aaab."))
+        {
+            ((CheckBox)Field(form, "sequentialCheckBox")).Checked = true;
+            ((TextBox)Field(form, "searchContainingText")).Text = "ab";
+            TextBox(form).Clear();
+            Call(form, "OnSearchContaining", null, EventArgs.Empty);
+            Assert.Equal(new[] { "a b a c ", "a a a b " }, Printed(form));
         }
     }
 }

@@ -71,4 +71,14 @@ public class SimpleNetTests
     {
         Assert.Equal(present, Net(words).IsListPresent(Word(query)));
     }
+
+    [Theory]
+    [InlineData("abac", "ab", true, "abac")] // a match followed by a partial one
+    [InlineData("aaab", "aab", true, "aaab")] // a failed run overlapping the start of a match
+    [InlineData("cat", "ct", true, "")] // items in order but not adjacent
+    [InlineData("cat", "ct", false, "cat")] // the plain search takes them
+    public void FindListsContainingSequentialTakesOnlyRuns(string words, string query, bool sequential, string found)
+    {
+        Assert.Equal(found, string.Join(" ", Words(Net(words).FindListsContaining(Word(query), sequential))));
+    }
 }
