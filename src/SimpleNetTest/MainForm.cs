@@ -72,9 +72,6 @@ namespace SimpleNetTest
 
             Cursor.Current = Cursors.WaitCursor;
 
-            // A word still in the working list when the stream ends is never inserted, because
-            // insertion only happens on a separator. A file that does not end in a separator loses
-            // its last word.
             while (!reader.EndOfStream)
             {
                 int i;
@@ -111,6 +108,9 @@ namespace SimpleNetTest
                 }
             }
             
+            // insert what is left when the file ends
+            wordNet.InsertList();
+
             reader.Close();
 
             List<List<StringData>> printList = wordNet.GetSortedList();
@@ -266,6 +266,11 @@ namespace SimpleNetTest
 	                }
             }
 
+            // insert what is left when the file ends
+            if (sentence.Length > 0)
+                sentencesNet.AddToList(new StringData(sentence.ToString()));
+            sentencesNet.InsertList();
+
             reader.Close();
 
             List<List<StringData>> printList = sentencesNet.GetSortedList();
@@ -348,6 +353,11 @@ namespace SimpleNetTest
                         paragraph.Append(ch);
                     }
             }
+
+            // insert what is left when the file ends
+            if (paragraph.Length > 0)
+                paragraphNet.AddToList(new StringData(paragraph.ToString()));
+            paragraphNet.InsertList();
 
             reader.Close();
 
@@ -452,7 +462,7 @@ namespace SimpleNetTest
         private void OnSearchStartingWith(object sender, System.EventArgs e)
         {
             // validate the search text
-            if (searchStartingWithText.Text == null)
+            if (string.IsNullOrEmpty(searchStartingWithText.Text))
             {
                 MessageBox.Show("You need to enter some text in the starting with text box for this to work");
                 return;
@@ -565,9 +575,8 @@ namespace SimpleNetTest
                     // add the data to a simplenet data list
                     List<StringData> data = new List<StringData>();
                     StringBuilder buildup = new StringBuilder();
-                    // The search text is split on spaces, but a word is only added when a space
-                    // follows it. "the cat" yields just "the", and "the cat " yields "the" and
-                    // "cat".
+                    // The search text is split on spaces; the word after the last space is added
+                    // after the loop. "the cat" yields "the" and "cat".
                     for (int i = 0; i < inSearchText.Length; i++)
                     {
                         if (inSearchText[i] == ' ')
@@ -580,6 +589,9 @@ namespace SimpleNetTest
                             buildup.Append(inSearchText[i]);
                         }
                     }
+
+                    if (buildup.Length > 0)
+                        data.Add(new StringData(buildup.ToString()));
 
                     // incase we don't have a full word
                     if(data.Count == 0)
@@ -659,6 +671,9 @@ namespace SimpleNetTest
                             }
                         }
 
+                        if (buildup.Length > 0)
+                            data.Add(new StringData(buildup.ToString()));
+
                         // incase we don't have a full word
                         if(data.Count == 0)
                             data.Add(new StringData(inSearchText));
@@ -695,7 +710,7 @@ namespace SimpleNetTest
         private void OnSearchContaining(object sender, System.EventArgs e)
         {
             // validate the search text
-            if (searchContainingText.Text == null)
+            if (string.IsNullOrEmpty(searchContainingText.Text))
             {
                 MessageBox.Show("You need to enter some text in the containg text box for this to work");
                 return;
@@ -821,6 +836,9 @@ namespace SimpleNetTest
                         }
                     }
 
+                    if (buildup.Length > 0)
+                        data.Add(new StringData(buildup.ToString()));
+
                     // incase we don't have a full word
                     if(data.Count == 0)
                         data.Add(new StringData(inSearchText));
@@ -903,6 +921,9 @@ namespace SimpleNetTest
                                 buildup.Append(inSearchText[i]);
                             }
                         }
+
+                        if (buildup.Length > 0)
+                            data.Add(new StringData(buildup.ToString()));
 
                         // incase we don't have a full word
                         if(data.Count == 0)
@@ -1001,8 +1022,8 @@ namespace SimpleNetTest
             int inSearchValue = int.Parse(searchValueBox.Text);
             string inSearchText = searchTextBox.Text;
 
-            // ensure the search value is not null
-            if (inSearchText == null)
+            // ensure the search text is not empty
+            if (string.IsNullOrEmpty(inSearchText))
             {
                 Cursor.Current = Cursors.Default;
                 MessageBox.Show("No text entered in the search containing text box");
@@ -1027,9 +1048,7 @@ namespace SimpleNetTest
             {
                 if (searchList.Count == 0)
                 {
-                    // The empty-result message shows the Book Demo containing box, not this tab's
-                    // inputs.
-                    AppendTextWithColour("No results were returned for " + searchContainingText.Text, Color.Purple);
+                    AppendTextWithColour("No results were returned for " + searchValueBox.Text + " " + searchTextBox.Text, Color.Purple);
                 }
                 else
                 {

@@ -40,6 +40,18 @@ public class MainFormTests
         return form;
     }
 
+    // Presses Insert Data until it prints some list.
+    static void InsertData(MainForm form)
+    {
+        for (int i = 0; i < 50 && Printed(form).Length == 0; i++)
+        {
+            // A press that inserts no list into the new net throws, as GetSortedList then
+            // gives null to PrintList: pressing again is what a user can do.
+            try { Call(form, "OnInsert", null, EventArgs.Empty); }
+            catch (TargetInvocationException e) when (e.InnerException is NullReferenceException) { }
+        }
+    }
+
     [Fact]
     public void WordsModePrintsEachWordSorted()
     {
@@ -52,14 +64,48 @@ public class MainFormTests
     {
         using (MainForm form = new MainForm())
         {
-            for (int i = 0; i < 50 && Printed(form).Length == 0; i++)
-            {
-                // A press that inserts no list into the new net throws, as GetSortedList then
-                // gives null to PrintList: pressing again is what a user can do.
-                try { Call(form, "OnInsert", null, EventArgs.Empty); }
-                catch (TargetInvocationException e) when (e.InnerException is NullReferenceException) { }
-            }
+            InsertData(form);
             Assert.Matches(@"^(Value = \d String = (up|down|left|right|forward|backward) )+$", Printed(form)[0]);
+        }
+    }
+
+    [Fact]
+    public void SearchDataWithNoResultNamesTheValueAndText()
+    {
+        using (MainForm form = new MainForm())
+        {
+            InsertData(form);
+            ((TextBox)Field(form, "searchValueBox")).Text = "10";
+            ((TextBox)Field(form, "searchTextBox")).Text = "up";
+            Call(form, "OnSearchData", null, EventArgs.Empty);
+            Assert.EndsWith("No results were returned for 10 up\n", TextBox(form).Text);
+        }
+    }
+
+    [Theory]
+    [InlineData("OpenWordsFile", "the cat sat", "s a t ")]
+    [InlineData("OpenSentencesFile", "the cat. a dog", "a dog ")]
+    [InlineData("OpenParagraphsFile", "the cat\na dog", "a dog ")]
+    public void FileWithoutFinalSeparatorKeepsItsLastItem(string mode, string text, string last)
+    {
+        using (MainForm form = OpenFile(mode, text))
+            Assert.Contains(last, Printed(form));
+    }
+
+    [Fact]
+    public void SentencesSearchUsesEveryWord()
+    {
+        using (MainForm form = OpenFile("OpenSentencesFile", "the cat sat. the dog ran. a dog saw the cat run."))
+        {
+            Call(form, "OnSentencesClick", null, EventArgs.Empty);
+            ((TextBox)Field(form, "searchStartingWithText")).Text = "the cat";
+            ((TextBox)Field(form, "searchContainingText")).Text = "the cat";
+            TextBox(form).Clear();
+            Call(form, "OnSearchStartingWith", null, EventArgs.Empty);
+            Assert.Equal(new[] { "the cat sat. " }, Printed(form));
+            TextBox(form).Clear();
+            Call(form, "OnSearchContaining", null, EventArgs.Empty);
+            Assert.Equal(new[] { "the cat sat. ", "a dog saw the cat run. " }, Printed(form));
         }
     }
 
