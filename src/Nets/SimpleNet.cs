@@ -15,9 +15,9 @@ namespace Nets {
         private SimpleNetNode<T> nnRootNode; // currently this acts as a forward node for the SimpleNet Heirarchy
 
         public SimpleNetNode<T> RootNode {
-            // Throws NullReferenceException while nothing has been inserted, because TrueRoot is
-            // null until the first InsertList call.
-            get { return nnRootNode.ForwardNode; } // we return the forward node so our equalities will always work...
+            // Null while nothing has been inserted, because TrueRoot is null until the first
+            // InsertList call.
+            get { return nnRootNode == null ? null : nnRootNode.ForwardNode; } // we return the forward node so our equalities will always work...
         }
 
         private SimpleNetNode<T> TrueRoot {
@@ -216,8 +216,8 @@ namespace Nets {
 
         /// <summary>
         /// Walks from TrueRoot; a matching forward node is followed, otherwise the new element
-        /// goes to a left list when Compare returns exactly -1 and to a right list for any other
-        /// non-zero result, and an existing equal branch node is reused instead of duplicated.
+        /// goes to a left list when Compare returns a negative value and to a right list for a
+        /// positive one, and an existing equal branch node is reused instead of duplicated.
         /// On the main path those are the lists of the node the element differs from, so the
         /// branch stands in for that node's position as GetListFrom reads it; inside a branch they
         /// are the lists of the last matching node, so the branch follows it as GetBranch reads it.
@@ -244,15 +244,13 @@ namespace Nets {
                 else {
                     if (CurrentNode.ForwardNode != null) { // hey, we're not at the end of the list...
                         lastNode = CurrentNode;
-                        // Only -1 selects the left list; a comparer returning other negative
-                        // values sends the element right.
                         int nComp = newNode.Data.Compare(newNode.Data, CurrentNode.ForwardNode.Data); // get the comparison...
                         if (nComp != 0 && bMainPath) { // a main path node holds the branches that replace it
                             CurrentNode = CurrentNode.ForwardNode;
                             bMainPath = false;
                         }
                         if (nComp == 0) CurrentNode = CurrentNode.ForwardNode; // they match!!!
-                        else if (nComp == -1) {
+                        else if (nComp < 0) {
                             // the current node is 'less' than the nodeToAdd node...
                             // check the left list...
                             bool bExists = false;
@@ -359,7 +357,7 @@ namespace Nets {
         /// <param name="dataList">The nodes to be entered</param>
         /// <returns>The comparison result...</returns>
         private bool IsListPresent(List<SimpleNetNode<T>> dataList) {
-            // Requires a non-empty net, since TrueRoot is dereferenced before the empty check.
+            if (RootNode == null) return false; // nothing inserted yet, so no list is present
             int dataPosition = 0;
             int cResult = 0;
             CurrentNode = TrueRoot.ForwardNode;

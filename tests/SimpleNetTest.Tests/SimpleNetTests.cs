@@ -48,6 +48,7 @@ public class SimpleNetTests
     [Fact]
     public void IsListPresentAnswersExactlyForStoredLists()
     {
+        Assert.False(new SimpleNet<StringData>().IsListPresent(Word("at"))); // nothing inserted yet
         SimpleNet<StringData> net = Net("the cat dog cow car at");
         foreach (string word in "the cat dog cow car at".Split(' '))
             Assert.True(net.IsListPresent(Word(word)), word);
@@ -67,6 +68,7 @@ public class SimpleNetTests
     [InlineData("m a c x z", "a", true)] // the left list's first node, walked last
     [InlineData("m a c x z", "z", true)] // the right list's last node
     [InlineData("ca cd cb", "cb", true)] // a branch node made by a list's last item is sorted in
+    [InlineData("the ant apt at", "at", true)] // a longer list searched before it holds its items
     public void IsListPresentSearchesWholeBranchLists(string words, string query, bool present)
     {
         Assert.Equal(present, Net(words).IsListPresent(Word(query)));
