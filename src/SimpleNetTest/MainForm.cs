@@ -32,6 +32,8 @@ namespace SimpleNetTest
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 fileLabel.Text = openFileDialog1.FileName;
+                // every mode's net is built anew from the newly chosen file
+                wordNet = sentencesNet = paragraphNet = null;
                 // The flags follow the mode check boxes. When none of words or sentences is set,
                 // the file is parsed as paragraphs.
                 if (bOpenWordsFile)
@@ -235,8 +237,10 @@ namespace SimpleNetTest
                 {
                     sentence.Append(ch);
                     // The word before the '.' is added before InsertList so that it becomes the
-                    // last element of the sentence sequence.
-                    sentencesNet.AddToList(new StringData(sentence.ToString()));
+                    // last element of the sentence sequence; a '.' with no word before it, as in
+                    // "...", adds nothing.
+                    if (sentence.Length > 1)
+                        sentencesNet.AddToList(new StringData(sentence.ToString()));
                     
                     if(!bInserted)
                     {
@@ -322,10 +326,12 @@ namespace SimpleNetTest
                 // word.
                 if (ch.Equals('\n'))
                 {
-                    // The newline is kept on the final word, so the last element of every
-                    // paragraph sequence ends with '\n'.
+                    // The newline is kept on the final word, so the last element of a
+                    // paragraph sequence ends with '\n'; a line break with no word before it,
+                    // as on a blank line, adds nothing.
                     paragraph.Append(ch);
-                    paragraphNet.AddToList(new StringData(paragraph.ToString()));
+                    if (paragraph.ToString().Trim().Length > 0)
+                        paragraphNet.AddToList(new StringData(paragraph.ToString()));
 
                     if(!bInserted)
                     {
@@ -350,6 +356,7 @@ namespace SimpleNetTest
                     }
                     else
                     {
+                        bInserted = false;
                         paragraph.Append(ch);
                     }
             }
@@ -402,6 +409,11 @@ namespace SimpleNetTest
                 return false;
             }
             catch(IOException ee)
+            {
+                MessageBox.Show("Error opening the file, reason :- " + ee.Message); 
+                return false;
+            }
+            catch(UnauthorizedAccessException ee)
             {
                 MessageBox.Show("Error opening the file, reason :- " + ee.Message); 
                 return false;
@@ -485,6 +497,12 @@ namespace SimpleNetTest
                     if (fileLabel.Text != "No Current File")
                     {
                         OpenWordsFile(fileLabel.Text);
+                        // the open failed and has already said why
+                        if (wordNet == null)
+                        {
+                            Cursor.Current = Cursors.Default;
+                            return;
+                        }
                     }
                     else
                     {
@@ -551,6 +569,12 @@ namespace SimpleNetTest
                         if (fileLabel.Text != "No Current File")
                         {
                             OpenSentencesFile(fileLabel.Text);
+                            // the open failed and has already said why
+                            if (sentencesNet == null)
+                            {
+                                Cursor.Current = Cursors.Default;
+                                return;
+                            }
                         }
                         else
                         {
@@ -634,6 +658,12 @@ namespace SimpleNetTest
                             if (fileLabel.Text != "No Current File")
                             {
                                 OpenParagraphsFile(fileLabel.Text);
+                                // the open failed and has already said why
+                                if (paragraphNet == null)
+                                {
+                                    Cursor.Current = Cursors.Default;
+                                    return;
+                                }
                             }
                             else
                             {
@@ -727,6 +757,12 @@ namespace SimpleNetTest
                     if (fileLabel.Text != "No Current File")
                     {
                         OpenWordsFile(fileLabel.Text);
+                        // the open failed and has already said why
+                        if (wordNet == null)
+                        {
+                            Cursor.Current = Cursors.Default;
+                            return;
+                        }
                     }
                     else
                     {
@@ -799,6 +835,12 @@ namespace SimpleNetTest
                         if (fileLabel.Text != "No Current File")
                         {
                             OpenSentencesFile(fileLabel.Text);
+                            // the open failed and has already said why
+                            if (sentencesNet == null)
+                            {
+                                Cursor.Current = Cursors.Default;
+                                return;
+                            }
                         }
                         else
                         {
@@ -885,6 +927,12 @@ namespace SimpleNetTest
                             if (fileLabel.Text != "No Current File")
                             {
                                 OpenParagraphsFile(fileLabel.Text);
+                                // the open failed and has already said why
+                                if (paragraphNet == null)
+                                {
+                                    Cursor.Current = Cursors.Default;
+                                    return;
+                                }
                             }
                             else
                             {
@@ -1006,9 +1054,10 @@ namespace SimpleNetTest
             }
 
             // Each press adds more lists to the existing demo net and then prints the whole sorted
-            // content.
+            // content; a net that is still empty gives null and prints nothing.
             List<List<DemoData>> printList = demoNet.GetSortedList();
-            PrintList(printList);
+            if (printList != null)
+                PrintList(printList);
 
             Cursor.Current = Cursors.Default;
         }
@@ -1017,10 +1066,16 @@ namespace SimpleNetTest
 
         private void OnSearchData(object sender, System.EventArgs e)
         {
-            // int.Parse throws on empty or non-numeric input. A search made before any Insert Data
-            // press has demoNet null, so the ClearList call below would fail.
-            int inSearchValue = int.Parse(searchValueBox.Text);
+            int inSearchValue;
             string inSearchText = searchTextBox.Text;
+
+            // ensure the search value is a number
+            if (!int.TryParse(searchValueBox.Text, out inSearchValue))
+            {
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show("No number entered in the search value box");
+                return;
+            }
 
             // ensure the search text is not empty
             if (string.IsNullOrEmpty(inSearchText))
@@ -1032,6 +1087,9 @@ namespace SimpleNetTest
 
             // create the search data list
             List<DemoData> data = new List<DemoData>();
+            // a search before any Insert Data press searches a new, empty net
+            if(demoNet == null)
+                demoNet = new SimpleNet<DemoData>();
             demoNet.ClearList();
             // The search looks for lists holding a DemoData equal to this value and text pair.
             data.Add(new DemoData(inSearchValue, inSearchText));

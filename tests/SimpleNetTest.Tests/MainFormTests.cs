@@ -44,12 +44,34 @@ public class MainFormTests
     static void InsertData(MainForm form)
     {
         for (int i = 0; i < 50 && Printed(form).Length == 0; i++)
+            Call(form, "OnInsert", null, EventArgs.Empty);
+    }
+
+    // Chooses a file in the File dialog as a user does, with the dialog's Open button. The
+    // dialog reads the files of the folder it shows, so it is shown one with just this file.
+    static void ChooseFile(MainForm form, string text)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Directory.CreateDirectory(folder);
+        OpenFileDialog openFileDialog = (OpenFileDialog)Field(form, "openFileDialog1");
+        openFileDialog.InitialDirectory = folder;
+        openFileDialog.FileName = Path.Combine(folder, "book.txt");
+        File.WriteAllText(openFileDialog.FileName, text);
+        using (Timer timer = new Timer { Interval = 100 })
         {
-            // A press that inserts no list into the new net throws, as GetSortedList then
-            // gives null to PrintList: pressing again is what a user can do.
-            try { Call(form, "OnInsert", null, EventArgs.Empty); }
-            catch (TargetInvocationException e) when (e.InnerException is NullReferenceException) { }
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms)
+                    if (dialog != form && dialog.AcceptButton != null)
+                    {
+                        dialog.AcceptButton.PerformClick();
+                        return;
+                    }
+            };
+            timer.Start();
+            Call(form, "OnFile", null, EventArgs.Empty);
         }
+        Directory.Delete(folder, true);
     }
 
     [Fact]
@@ -57,6 +79,18 @@ public class MainFormTests
     {
         using (MainForm form = OpenFile("OpenWordsFile", "the cat the dog cattle car at."))
             Assert.Equal(new[] { "a t ", "c a r ", "c a t t l e ", "d o g ", "t h e " }, Printed(form));
+    }
+
+    [Fact]
+    public void FileIndexesEachChosenFile()
+    {
+        using (MainForm form = new MainForm())
+        {
+            ChooseFile(form, "cat dog");
+            TextBox(form).Clear();
+            ChooseFile(form, "ant bee");
+            Assert.Equal(new[] { "a n t ", "b e e " }, Printed(form));
+        }
     }
 
     [Fact]
@@ -70,13 +104,33 @@ public class MainFormTests
     }
 
     [Fact]
+    public void InsertDataThatDrawsNoListPrintsNothing()
+    {
+        using (MainForm form = new MainForm())
+        {
+            // About one press in twenty draws no list: each press here starts a new net.
+            bool drewNoList = false;
+            for (int i = 0; i < 500 && !drewNoList; i++)
+            {
+                typeof(MainForm).GetField("demoNet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, null);
+                TextBox(form).Clear();
+                Call(form, "OnInsert", null, EventArgs.Empty);
+                drewNoList = TextBox(form).Text == "";
+            }
+            Assert.True(drewNoList);
+        }
+    }
+
+    [Fact]
     public void SearchDataWithNoResultNamesTheValueAndText()
     {
         using (MainForm form = new MainForm())
         {
-            InsertData(form);
             ((TextBox)Field(form, "searchValueBox")).Text = "10";
             ((TextBox)Field(form, "searchTextBox")).Text = "up";
+            Call(form, "OnSearchData", null, EventArgs.Empty); // before any Insert Data
+            Assert.EndsWith("No results were returned for 10 up\n", TextBox(form).Text);
+            InsertData(form);
             Call(form, "OnSearchData", null, EventArgs.Empty);
             Assert.EndsWith("No results were returned for 10 up\n", TextBox(form).Text);
         }
@@ -90,6 +144,14 @@ public class MainFormTests
     {
         using (MainForm form = OpenFile(mode, text))
             Assert.Contains(last, Printed(form));
+    }
+
+    [Fact]
+    public void ParagraphsFileKeepsEachLineWhole()
+    {
+        // a blank line, then a line of one word
+        using (MainForm form = OpenFile("OpenParagraphsFile", "the cat\n\nbird\na dog"))
+            Assert.Equal(new[] { "a dog ", "bird", "the cat" }, Printed(form));
     }
 
     [Fact]
