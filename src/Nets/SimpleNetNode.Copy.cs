@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace Nets {
+    /// <summary>
+    /// This is the node class that we store our lists with...left and right nodes for similar data
+    /// and also a node for the structured list that we will work with
+    /// </summary>
+    /// <typeparam name="T">Type: IComparer</typeparam>
+    public partial class SimpleNetNode<T> where T : IComparer<T> {
+        // copy constructor
+        public SimpleNetNode(SimpleNetNode<T> copyTwo) {
+            leftList = copyTwo.leftList;
+            rightList = copyTwo.rightList;
+            data = copyTwo.data;
+            ForwardNode = copyTwo.ForwardNode;
+            ParentNode = copyTwo.ParentNode;
+            bIsBase = copyTwo.bIsBase;
+            bIsLeftBase = copyTwo.bIsLeftBase;
+            bIsRightBase = copyTwo.bIsRightBase;
+        }
+    }
+}
