@@ -233,7 +233,7 @@ namespace Nets {
             SimpleNetNode<T> lastNode = null;
             bool bLeftBase = false;
             bool bRightBase = false; // bools just to test, because it's either left base or right base...
-            SimpleNetNode<T> bCurrent = null; // current -> base for our left or right lists...
+            SimpleNetNode<T> baseNode = null; // current -> base for our left or right lists...
             for (int q = 0; q < insertionList.Count; q++) {
                 // Fresh nodes are created so nodes passed in are never linked into the net.
                 SimpleNetNode<T> newNode = new SimpleNetNode<T>(insertionList[q].Data); // create a node out of our data...
@@ -265,13 +265,13 @@ namespace Nets {
                                 }
                             }
                             if (!bExists) {
-                                SimpleNetNode<T> sTNode = new SimpleNetNode<T>(newNode.Data);
-                                sTNode.ParentNode = CurrentNode; // set the parent relationship...
-                                CurrentNode.AddLeftNode(sTNode); // add the node to the current node left list
-                                bCurrent = CurrentNode;
+                                SimpleNetNode<T> branchNode = new SimpleNetNode<T>(newNode.Data);
+                                branchNode.ParentNode = CurrentNode; // set the parent relationship...
+                                CurrentNode.AddLeftNode(branchNode); // add the node to the current node left list
+                                baseNode = CurrentNode;
                                 CurrentNode.IsBase = true; // set the 'is base' to true
                                 CurrentNode.IsLeftBase = true;
-                                CurrentNode = sTNode; // move to this node...
+                                CurrentNode = branchNode; // move to this node...
                                 bLeftBase = true; // set the membership...
                             }
                         }
@@ -288,13 +288,13 @@ namespace Nets {
                                 }
                             }
                             if (!bExists) {
-                                SimpleNetNode<T> sTNode = new SimpleNetNode<T>(newNode.Data);
-                                sTNode.ParentNode = CurrentNode; // set the parent relationship...
-                                CurrentNode.AddRightNode(sTNode); // add the node to the current node right list
-                                bCurrent = CurrentNode;
+                                SimpleNetNode<T> branchNode = new SimpleNetNode<T>(newNode.Data);
+                                branchNode.ParentNode = CurrentNode; // set the parent relationship...
+                                CurrentNode.AddRightNode(branchNode); // add the node to the current node right list
+                                baseNode = CurrentNode;
                                 CurrentNode.IsBase = true; // set the 'is base'
                                 CurrentNode.IsRightBase = true; // set the current type to right...
-                                CurrentNode = sTNode; // move to this node...
+                                CurrentNode = branchNode; // move to this node...
                                 bRightBase = true; // set the membership...
                             }
                         }
@@ -309,9 +309,9 @@ namespace Nets {
                 }
             }
             // Sorts the list that took a new branch node, once the whole list is in, so that
-            // FindBranchNode can walk it in order; bCurrent is non-null whenever either flag is set.
-            if (bLeftBase) bCurrent.SortLeftList();
-            if (bRightBase) bCurrent.SortRightList();
+            // FindBranchNode can walk it in order; baseNode is non-null whenever either flag is set.
+            if (bLeftBase) baseNode.SortLeftList();
+            if (bRightBase) baseNode.SortRightList();
         }
 
         private void Cleanup() {
@@ -362,7 +362,6 @@ namespace Nets {
             int cResult = 0;
             CurrentNode = TrueRoot.ForwardNode;
             int searchPosition = 0;
-            SimpleNetNode<T> cStartNode = CurrentNode;
             bExactMatch = true;
             // An empty or null query is never reported present.
             if (dataList == null || dataList.Count == 0) return false;
@@ -464,9 +463,7 @@ namespace Nets {
 
         private bool IsInList(List<SimpleNetNode<T>> dataList, SimpleNetNode<T> data) {
             for (int i = 0; i < dataList.Count; i++) {
-                T test = dataList[i].Data; // the test data...
-
-                if (test.Compare(dataList[i].Data, data.Data) == 0) return true;
+                if (dataList[i].Data.Compare(dataList[i].Data, data.Data) == 0) return true;
             }
             return false;
         }
@@ -781,14 +778,14 @@ namespace Nets {
             }
             else {
                 int listPosition = 0;
-                int castPosition = CurrentNode.RightListCount() - 1;
-                if (castPosition < listPosition) return false; // an empty list: don't follow through...
+                int lastPosition = CurrentNode.RightListCount() - 1;
+                if (lastPosition < listPosition) return false; // an empty list: don't follow through...
                 CurrentNode = startNode.GetRightNodeAt(listPosition); // move to the right...
                 comparison = CurrentNode.Data.Compare(CurrentNode.Data, data.Data);
                 while (comparison != 0) {
                     if (comparison < 0) {
                         ++listPosition;
-                        if (listPosition > castPosition) return false;
+                        if (listPosition > lastPosition) return false;
                         CurrentNode = startNode.GetRightNodeAt(listPosition);
                     }
                     else {
@@ -799,7 +796,7 @@ namespace Nets {
                         if (comparison == 0) {
                             while (runningTotal < searchPosition) {
                                 ++listPosition;
-                                if (listPosition > castPosition) return false;
+                                if (listPosition > lastPosition) return false;
                                 CurrentNode = startNode.GetRightNodeAt(listPosition);
                                 comparison = CurrentNode.Data.Compare(CurrentNode.Data, data.Data);
                                 if (comparison == 0) ++runningTotal;
@@ -846,22 +843,19 @@ namespace Nets {
         private bool SearchMainListForList(List<SimpleNetNode<T>> searchList) {
             SimpleNetNode<T> current = null;
             int position = 0;
-            int mSPos = 0;
-            // mSPos advances in step with i; each sequence is scanned for searchList elements in
-            // order.
+            // Each sequence is scanned for searchList elements in order.
             for (int i = 0; i < mainList.Count; i++) {
                 position = 0;
                 SimpleNetNode<T> searchNode = searchList[position];
-                for (int j = 0; j < mainList[mSPos].Count; j++) {
-                    current = mainList[mSPos][j]; // assign the node to the position...
-                    T data = current.Data;
-                    if (data.Compare(current.Data, searchNode.Data) == 0) {
+                for (int j = 0; j < mainList[i].Count; j++) {
+                    current = mainList[i][j]; // assign the node to the position...
+                    if (current.Data.Compare(current.Data, searchNode.Data) == 0) {
                         position++;
                         if (position == searchList.Count) {
                             // With bExactMatch the last query element must land on the sequence's
                             // last position, otherwise the search goes on with the next sequence.
                             if (bExactMatch) {
-                                if (position != mainList[mSPos].Count) break;
+                                if (position != mainList[i].Count) break;
                             }
                             return true;
                         }
@@ -869,7 +863,6 @@ namespace Nets {
                         if (searchNode == null) break;
                     }
                 }
-                mSPos++;
             }
             return false;
         }
