@@ -1025,8 +1025,8 @@ namespace SimpleNetTest
 
             // generate a random number for the number of data 
             // items to insert
-            int randomNumber = rng.Random(20);
-            int anotherRandomNumber = 0;
+            int numberOfLists = rng.Random(20);
+            int numberOfItems = 0;
 
             List<string> randomText = new List<string>();
             randomText.Add("up");
@@ -1036,15 +1036,15 @@ namespace SimpleNetTest
             randomText.Add("forward");
             randomText.Add("backward");
 
-            for (int i = 0; i < randomNumber; i++)
+            for (int i = 0; i < numberOfLists; i++)
             {
                 // clear the insertion list
                 insertionList.Clear();
 
                 // generate a random number for the number of 
                 // items in this insertion list
-                anotherRandomNumber = rng.Random(20);
-                for (int aRnd = 0; aRnd < anotherRandomNumber; aRnd++)
+                numberOfItems = rng.Random(20);
+                for (int j = 0; j < numberOfItems; j++)
                 {
                     insertionList.Add(new DemoData(rng.Random(10), randomText[rng.Random(randomText.Count)]));
                 }
