@@ -9,15 +9,15 @@ namespace Nets {
     /// <typeparam name="T">Type: IComparer</typeparam>
     public partial class SimpleNetNode<T> where T : IComparer<T> {
         // copy constructor
-        public SimpleNetNode(SimpleNetNode<T> copyTwo) {
-            leftList = copyTwo.leftList;
-            rightList = copyTwo.rightList;
-            data = copyTwo.data;
-            ForwardNode = copyTwo.ForwardNode;
-            ParentNode = copyTwo.ParentNode;
-            bIsBase = copyTwo.bIsBase;
-            bIsLeftBase = copyTwo.bIsLeftBase;
-            bIsRightBase = copyTwo.bIsRightBase;
+        public SimpleNetNode(SimpleNetNode<T> source) {
+            leftList = source.leftList;
+            rightList = source.rightList;
+            data = source.data;
+            ForwardNode = source.ForwardNode;
+            ParentNode = source.ParentNode;
+            bIsBase = source.bIsBase;
+            bIsLeftBase = source.bIsLeftBase;
+            bIsRightBase = source.bIsRightBase;
         }
     }
 }
